@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using System.Text.Json;
 
 namespace Selledex.Valheim.Companion.Protocol;
 
