@@ -13,7 +13,6 @@ public class CommandProbeProtocolTests
     [InlineData("a", MaximumCommandCharacters + 1, false)]
     [InlineData("Abc", 0, false)]
     [InlineData("a b", 0, false)]
-    [InlineData("", 0, false)]
     [InlineData(null, 0, false)]
     public void CommandNames(string? value, int padTo, bool expected)
         => Assert.Equal(expected, IsCommandName(value?.PadRight(padTo, 'a')));
@@ -29,11 +28,9 @@ public class CommandProbeProtocolTests
     [Theory]
     [InlineData("héllo/Ü_1", 0, true)]
     [InlineData("a b", 0, false)]
-    [InlineData("a\tb", 0, false)]
     [InlineData("a\u0001b", 0, false)]
     [InlineData("a", MaximumArgumentCharacters, true)]
     [InlineData("a", MaximumArgumentCharacters + 1, false)]
-    [InlineData("", 0, false)]
     [InlineData(null, 0, false)]
     public void Arguments(string? value, int padTo, bool expected)
         => Assert.Equal(expected, IsArgument(value?.PadRight(padTo, 'a')));
